@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         readonly IXLWorksheet sheet;
         public Worksheet(IXLWorksheet sheet) { this.sheet = sheet; }
-        public Range get_Range(string address) => new Range(sheet.Range(address), 1);
+        public Range get_Range(string address) => new Range(sheet.Range(address));
     }
 
     public class Range
@@ -47,10 +47,8 @@ namespace Microsoft.Office.Interop.Excel
         // Number of cells, or of rows for EntireRow and of columns for EntireColumn, as in Excel.
         public int Count { get; }
         public Range(IXLRange cells, int count) { Cells = cells; Count = count; }
-        public Range CurrentRegion
-        {
-            get { var region = Cells.FirstCell().CurrentRegion; return new Range(region, region.Cells().Count()); }
-        }
+        public Range(IXLRange cells) : this(cells, cells.Cells().Count()) { }
+        public Range CurrentRegion => new Range(Cells.FirstCell().CurrentRegion);
         public Range EntireRow => new Range(Cells, Cells.RowCount());
         public Range EntireColumn => new Range(Cells, Cells.ColumnCount());
     }
