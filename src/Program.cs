@@ -94,9 +94,8 @@ public class CSharp
 
         // Getting data-set Range
 
-        Excel.Range working_range = sheet01.get_Range("A1");
         // CurrentRegion grows from A1 to the contiguous block of filled cells around it.
-        working_range = sheet01.get_Range("A1").CurrentRegion;
+        Excel.Range working_range = sheet01.get_Range("A1").CurrentRegion;
         Console.WriteLine($" Here is data setlimit R{working_range.EntireRow.Count} C{working_range.EntireColumn.Count}");
 
         // Calculating average
