@@ -98,7 +98,7 @@ public class CSharp
         Excel.Range working_range = sheet01.get_Range("A1").CurrentRegion;
         Console.WriteLine($" Here is data setlimit R{working_range.EntireRow.Count} C{working_range.EntireColumn.Count}");
 
-        // Calculating average
+        // Calculating the linear fit (LINEST)
 
         object[,] Arr = excela.Application.WorksheetFunction.Transpose(excela.Application.WorksheetFunction.LinEst(working_range));
 
